@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
-using Registration.Licence;
 
 namespace UrlChecker
 {
