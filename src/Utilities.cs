@@ -19,8 +19,8 @@ namespace UrlChecker
 
         public static bool WriteOptionsXml(string timeOut, string userAgent, string fileExtensions, bool allowRedirection)
         {
-            const string AppDataDir = @"\Easytools.com\urlchecker\v1.0\";
-            XmlTextWriter xtw = new XmlTextWriter(Environment.GetEnvironmentVariable("appdata") + AppDataDir + "Options.xml", Encoding.UTF8);
+            const string AppDataDir = @"\Welmetix.com\urlchecker\v1.0\";
+            XmlTextWriter xtw = new XmlTextWriter(Environment.GetEnvironmentVariable("appdata") + AppDataDir + "options.xml", Encoding.UTF8);
             
             xtw.WriteProcessingInstruction("xml", UrlCheckerResources.VersionEncoding);
             xtw.WriteStartElement("Options");
