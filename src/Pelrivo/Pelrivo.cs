@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Collections;
@@ -177,23 +178,14 @@ namespace UrlChecker.Pelrivo
             HttpWebResponse webResponse = null;
             UrlStatus objUrlStatus = new UrlStatus();
 
-            // Create runs outside the try, so an address it rejects throws to the caller. A scheme
-            // that does not produce an HttpWebRequest gives null here, and the result is then
-            // reported as "Error".
-            webRequest = WebRequest.Create(inputURL) as HttpWebRequest;
             try
             {
+                // An address that Create rejects is reported as "Error" by the catch below. A
+                // scheme that does not produce an HttpWebRequest gives null here, and the result is
+                // then reported as "Error" too.
+                webRequest = CreateRequest(inputURL);
                 if (webRequest != null)
                 {
-                    // The request expects milliseconds, so the default of 10 becomes 10000.
-                    webRequest.Timeout = (_timeOut*1000); //milliseconds
-                    webRequest.AllowAutoRedirect = _allowRedirection;
-                    // An empty or null value leaves the request's own user-agent in place.
-                    if (!string.IsNullOrEmpty(_userAgent))
-                    {
-                        webRequest.UserAgent = _userAgent;
-                    }
-
                     // GetResponse throws a WebException for non-success statuses, so those codes
                     // are read in the catch below.
                     webResponse = webRequest.GetResponse() as HttpWebResponse;
@@ -250,7 +242,38 @@ namespace UrlChecker.Pelrivo
 
         public string GetURLContent(string inputURL)
         {
-            return string.Empty;
+            try
+            {
+                HttpWebRequest webRequest = CreateRequest(inputURL);
+                if (webRequest == null)
+                    return string.Empty;
+                using (WebResponse webResponse = webRequest.GetResponse())
+                using (StreamReader reader = new StreamReader(webResponse.GetResponseStream()))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+
+        private HttpWebRequest CreateRequest(string inputURL)
+        {
+            HttpWebRequest webRequest = WebRequest.Create(inputURL) as HttpWebRequest;
+            if (webRequest != null)
+            {
+                // The request expects milliseconds, so the default of 10 becomes 10000.
+                webRequest.Timeout = (_timeOut*1000); //milliseconds
+                webRequest.AllowAutoRedirect = _allowRedirection;
+                // An empty or null value leaves the request's own user-agent in place.
+                if (!string.IsNullOrEmpty(_userAgent))
+                {
+                    webRequest.UserAgent = _userAgent;
+                }
+            }
+            return webRequest;
         }
     }
 
