@@ -39,11 +39,12 @@ namespace UrlChecker
             validator.UserAgent = options.SelectSingleNode("//User-Agent").InnerText;
             validator.AllowRedirection = Convert.ToBoolean(options.SelectSingleNode("//AllowRedirection").InnerText);
 
+            Uri page = new Uri(address);
             ParseContent parser = new ParseContent();
             parser.ContentToParse = validator.GetURLContent(address);
             foreach (string link in parser.GetResult())
             {
-                string url = new Uri(new Uri(address), link).AbsoluteUri;
+                string url = new Uri(page, link).AbsoluteUri;
                 UrlStatus status = validator.GetURLStatus(url);
                 output.WriteLine("{0}\t{1}\t{2}", url, status.HTTPStatus, status.StatusDescription);
             }
