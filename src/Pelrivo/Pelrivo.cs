@@ -266,6 +266,7 @@ namespace UrlChecker.Pelrivo
             {
                 // The request expects milliseconds, so the default of 10 becomes 10000.
                 webRequest.Timeout = (_timeOut*1000); //milliseconds
+                webRequest.Method = _connectMethod;
                 webRequest.AllowAutoRedirect = _allowRedirection;
                 // An empty or null value leaves the request's own user-agent in place.
                 if (!string.IsNullOrEmpty(_userAgent))
