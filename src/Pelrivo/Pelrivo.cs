@@ -186,6 +186,12 @@ namespace UrlChecker.Pelrivo
                 webRequest = CreateRequest(inputURL);
                 if (webRequest != null)
                 {
+                    // A header-only check asks for the headers alone, in place of ConnectMethod.
+                    if (_checkHeaderOnly)
+                    {
+                        webRequest.Method = "HEAD";
+                    }
+
                     // GetResponse throws a WebException for non-success statuses, so those codes
                     // are read in the catch below.
                     webResponse = webRequest.GetResponse() as HttpWebResponse;
