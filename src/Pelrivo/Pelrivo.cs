@@ -78,9 +78,9 @@ namespace UrlChecker.Pelrivo
         /// replacement pattern that is applied to every match to build the result.
         /// </summary>
         /// <param name="regExpression"></param>
-        /// <param name="method"></param>
+        /// <param name="replacement"></param>
         /// <returns>ArrayList: list of urls that were identified.</returns>
-        public ArrayList GetResult(string regExpression, string method)
+        public ArrayList GetResult(string regExpression, string replacement)
         {
             //initializer to parse URL based on HTML code provided
             _hrefRegex = new Regex(regExpression,
@@ -100,7 +100,7 @@ namespace UrlChecker.Pelrivo
                 for (jdx = 0; jdx <= idx - 1; jdx++)
                 {
                     //Compare using a secondary Loop to ensure no duplicates are added.
-                    if (_hrefCollection[jdx].Result(method) == (_hrefCollection[idx].Result(method)))
+                    if (_hrefCollection[jdx].Result(replacement) == (_hrefCollection[idx].Result(replacement)))
                     {
                         // Comparison is on the replaced text and is exact and case-sensitive. For
                         // example, href="a.htm" and src="a.htm" give one entry, but "A.htm" and
@@ -114,7 +114,7 @@ namespace UrlChecker.Pelrivo
                 {
                     // Only the first occurrence is added, so the list keeps the order in which
                     // each URL first appears in the content.
-                    _listofUrls.Add(_hrefCollection[idx].Result(method));
+                    _listofUrls.Add(_hrefCollection[idx].Result(replacement));
                 }
             }
 
